@@ -44,8 +44,7 @@ namespace ZenleLor.Plugin
 
         public int Execute(IWin32Window win, string ConnectionString)
         { 
-            Form win_ = (Form)win;
-            Control[] ctrls = win_.Controls.Find("toolStrip2", true);
+            Control[] ctrls = ((Form)win).Controls.Find("toolStrip2", true);
             DateTime date = DateTime.Now.Date;
             try
             {
